@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+
+namespace WELTALOR.Models
+{
+    public interface Iproduct
+    {
+        void save(Product p, string c, string b, string f);
+        void delete(int id);
+        Product edit(int id);
+        void updateConfirm(Product p,string c,string br);
+        List<Product> getList(int range);
+
+        }
+
+    public class productRepo:Iproduct
+    {
+
+        public void save(Product p, string c, string b,string f)
+        {
+            EStoreDBEntities13 now = new EStoreDBEntities13();
+            Category ct = now.Categories.First(x => x.Name == c);
+            Brand br = now.Brands.First(x => x.Name == b);
+            p.Cid = ct.Id;
+            p.Bid = br.Id;
+            p.Image = f;
+            now.Products.Add(p);
+            now.SaveChanges();
+        }
+
+        public void delete(int id)
+        {
+            EStoreDBEntities13 now = new EStoreDBEntities13();
+            Product p = now.Products.First(x => x.Id == id);
+            now.Products.Remove(p);
+            now.SaveChanges();
+        }
+        public Product edit(int id)
+        {
+            EStoreDBEntities13 now = new EStoreDBEntities13();
+            Product p = now.Products.First(x => x.Id == id);
+            return p;
+
+        }
+
+        public void updateConfirm(Product p1, string c,string b)
+ 
+        {
+            EStoreDBEntities13 now = new EStoreDBEntities13();
+            Product p = now.Products.First(x => x.Id == p1.Id);
+            Category ct = now.Categories.First(x => x.Name == c);
+            Brand br = now.Brands.First(x => x.Name == b);
+            p.Cid = ct.Id;
+            p.Bid = br.Id;
+            p.Title = p1.Title;
+            p.Specification = p1.Specification;
+            p.Price = p1.Price;
+            now.SaveChanges();
+        }
+
+        public List<Product> getList(int range)
+        {
+            EStoreDBEntities13 now = new EStoreDBEntities13();
+            List<Product> li = new List<Product>();
+            List<Product> ls = now.Products.ToList();
+            foreach (Product p in ls)
+            {
+                string price = p.Price; price =  price.Replace(",", ""); price = price.TrimEnd('-');
+                price = price.TrimEnd('/');
+                    int p1 = int.Parse(price);
+                    if (p1 < range || p1 == range)
+                    {
+                        li.Add(p);
+                    }
+
+
+            }
+            return li;
+
+        }
+
+
+
+
+    }
+
+}
