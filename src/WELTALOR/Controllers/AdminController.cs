@@ -41,7 +41,7 @@ namespace WELTALOR.Controllers
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 file = Request.Files[i];
-                file.SaveAs(Server.MapPath("~\\Files\\" + file.FileName));
+                file.SaveAs(Server.MapPath("~/Files/" + file.FileName));
 
             }
             string str = "\\Files\\" + file.FileName;

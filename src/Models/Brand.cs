@@ -1,0 +1,8 @@
+namespace WELTALOR.Models
+{
+    public class Brand
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+}

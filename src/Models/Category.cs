@@ -1,0 +1,8 @@
+namespace WELTALOR.Models
+{
+    public class Category
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Application Inherits="WELTALOR.MvcApplication" Language="C#" %>
