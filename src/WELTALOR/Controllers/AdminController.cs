@@ -1,12 +1,14 @@
 using WELTALOR.Models;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 
 namespace WELTALOR.Controllers
 {
+    [Authorize(Users = "admin")]
     public class AdminController : Controller
     {
 
@@ -41,10 +43,10 @@ namespace WELTALOR.Controllers
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 file = Request.Files[i];
-                file.SaveAs(Server.MapPath("~/Files/" + file.FileName));
+                file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
 
             }
-            string str = "\\Files\\" + file.FileName;
+            string str = "\\Files\\" + Path.GetFileName(file.FileName);
                 pro.save(p, c, b, str);
             return RedirectToAction("adminView");
             

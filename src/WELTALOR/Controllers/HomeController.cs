@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
+using System.Web.Security;
 using WELTALOR.Models;
 using System.Data.SqlClient;
 
@@ -52,7 +54,7 @@ namespace WELTALOR.Controllers
         public ActionResult signup(custmer c)
         {
             
-            if (ModelState.IsValid)
+            if (ModelState.IsValid && !db.custmers.Any(x => x.username == c.username))
             { 
                 user.save(c);
                 return RedirectToAction("Index");
@@ -62,9 +64,12 @@ namespace WELTALOR.Controllers
         }
         public ActionResult LoginUser(user u)
         {
-            bool status= db.users.Any(x => x.name == u.name && x.password == u.password);
+            bool status= db.custmers.ToList().Any(x => x.username == u.name && Crypto.VerifyHashedPassword(x.passwd, u.password ?? ""));
             if (status == true)
+            {
+                FormsAuthentication.SetAuthCookie(u.name, false);
                 return RedirectToAction("Index");
+            }
             else
                 return RedirectToAction("Login");
         }

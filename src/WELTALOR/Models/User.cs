@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Web;
+using System.Web.Helpers;
 using System.ComponentModel.DataAnnotations;
 
 namespace WELTALOR.Models
@@ -33,6 +34,7 @@ namespace WELTALOR.Models
                 public void save(custmer u)
                 {
                     EStoreDBEntities13 now = new EStoreDBEntities13();
+                    u.passwd = Crypto.HashPassword(u.passwd);
                     now.custmers.Add(u);
 
                     now.SaveChanges();
