@@ -64,7 +64,7 @@ namespace WELTALOR.Controllers
         }
         public ActionResult LoginUser(user u)
         {
-            bool status= db.custmers.ToList().Any(x => x.username == u.name && Crypto.VerifyHashedPassword(x.passwd, u.password ?? ""));
+            bool status= db.custmers.Where(x => x.username == u.name).ToList().Any(x => Crypto.VerifyHashedPassword(x.passwd, u.password ?? ""));
             if (status == true)
             {
                 FormsAuthentication.SetAuthCookie(u.name, false);
