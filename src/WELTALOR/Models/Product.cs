@@ -20,27 +20,27 @@ namespace WELTALOR.Models
 
         public void save(Product p, string c, string b,string f)
         {
-            EStoreDBEntities13 now = new EStoreDBEntities13();
-            Category ct = now.Categories.First(x => x.Name == c);
-            Brand br = now.Brands.First(x => x.Name == b);
+            EStoreDBEntities13 db = new EStoreDBEntities13();
+            Category ct = db.Categories.First(x => x.Name == c);
+            Brand br = db.Brands.First(x => x.Name == b);
             p.Cid = ct.Id;
             p.Bid = br.Id;
             p.Image = f;
-            now.Products.Add(p);
-            now.SaveChanges();
+            db.Products.Add(p);
+            db.SaveChanges();
         }
 
         public void delete(int id)
         {
-            EStoreDBEntities13 now = new EStoreDBEntities13();
-            Product p = now.Products.First(x => x.Id == id);
-            now.Products.Remove(p);
-            now.SaveChanges();
+            EStoreDBEntities13 db = new EStoreDBEntities13();
+            Product p = db.Products.First(x => x.Id == id);
+            db.Products.Remove(p);
+            db.SaveChanges();
         }
         public Product edit(int id)
         {
-            EStoreDBEntities13 now = new EStoreDBEntities13();
-            Product p = now.Products.First(x => x.Id == id);
+            EStoreDBEntities13 db = new EStoreDBEntities13();
+            Product p = db.Products.First(x => x.Id == id);
             return p;
 
         }
@@ -48,23 +48,23 @@ namespace WELTALOR.Models
         public void updateConfirm(Product p1, string c,string b)
  
         {
-            EStoreDBEntities13 now = new EStoreDBEntities13();
-            Product p = now.Products.First(x => x.Id == p1.Id);
-            Category ct = now.Categories.First(x => x.Name == c);
-            Brand br = now.Brands.First(x => x.Name == b);
+            EStoreDBEntities13 db = new EStoreDBEntities13();
+            Product p = db.Products.First(x => x.Id == p1.Id);
+            Category ct = db.Categories.First(x => x.Name == c);
+            Brand br = db.Brands.First(x => x.Name == b);
             p.Cid = ct.Id;
             p.Bid = br.Id;
             p.Title = p1.Title;
             p.Specification = p1.Specification;
             p.Price = p1.Price;
-            now.SaveChanges();
+            db.SaveChanges();
         }
 
         public List<Product> getList(int range)
         {
-            EStoreDBEntities13 now = new EStoreDBEntities13();
+            EStoreDBEntities13 db = new EStoreDBEntities13();
             List<Product> li = new List<Product>();
-            List<Product> ls = now.Products.ToList();
+            List<Product> ls = db.Products.ToList();
             foreach (Product p in ls)
             {
                 string price = p.Price; price =  price.Replace(",", ""); price = price.TrimEnd('-');

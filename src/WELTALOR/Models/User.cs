@@ -33,11 +33,11 @@ namespace WELTALOR.Models
 
                 public void save(custmer u)
                 {
-                    EStoreDBEntities13 now = new EStoreDBEntities13();
+                    EStoreDBEntities13 db = new EStoreDBEntities13();
                     u.passwd = Crypto.HashPassword(u.passwd);
-                    now.custmers.Add(u);
+                    db.custmers.Add(u);
 
-                    now.SaveChanges();
+                    db.SaveChanges();
                 }
             }
     }
