@@ -78,13 +78,11 @@ namespace WELTALOR.Controllers
         }
         public JsonResult CheckproductRange()
         {
-            string mobile = "Lumia 620";
-            Product lm = new Product();
-            lm = db.Products.First(x => x.Title.Equals(mobile));
-            List<int> lisr = new List<int>();
-            lisr.Add(lm.Id);
+            Product lm = db.Products.First(x => x.Title.Equals("Lumia 620"));
+            List<int> ids = new List<int>();
+            ids.Add(lm.Id);
             lm = db.Products.First(x => x.Title.Equals("Nokia Lumia 530"));
-            lisr.Add(lm.Id);
+            ids.Add(lm.Id);
 
             return Json(lm, JsonRequestBehavior.AllowGet);
         }
