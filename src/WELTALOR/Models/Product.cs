@@ -69,8 +69,8 @@ namespace WELTALOR.Models
             {
                 string price = p.Price; price =  price.Replace(",", ""); price = price.TrimEnd('-');
                 price = price.TrimEnd('/');
-                    int p1 = int.Parse(price);
-                    if (p1 < range || p1 == range)
+                    int value = int.Parse(price);
+                    if (value < range || value == range)
                     {
                         li.Add(p);
                     }
