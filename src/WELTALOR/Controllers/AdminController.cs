@@ -13,7 +13,7 @@ namespace WELTALOR.Controllers
     {
 
         private Iproduct pro;
-        private EStoreDBEntities13 db = new EStoreDBEntities13();
+        private EStoreDBEntities db = new EStoreDBEntities();
         public AdminController(Iproduct p)
         {
              pro = p;

@@ -13,7 +13,7 @@ namespace WELTALOR.Controllers
     {
        IUser user;
         Iproduct pro;
-        EStoreDBEntities13 db = new EStoreDBEntities13();
+        EStoreDBEntities db = new EStoreDBEntities();
         public HomeController(IUser u, Iproduct p)
             {
             user = u;

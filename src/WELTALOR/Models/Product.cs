@@ -20,7 +20,7 @@ namespace WELTALOR.Models
 
         public void save(Product p, string c, string b,string f)
         {
-            EStoreDBEntities13 db = new EStoreDBEntities13();
+            EStoreDBEntities db = new EStoreDBEntities();
             Category ct = db.Categories.First(x => x.Name == c);
             Brand br = db.Brands.First(x => x.Name == b);
             p.Cid = ct.Id;
@@ -32,14 +32,14 @@ namespace WELTALOR.Models
 
         public void delete(int id)
         {
-            EStoreDBEntities13 db = new EStoreDBEntities13();
+            EStoreDBEntities db = new EStoreDBEntities();
             Product p = db.Products.First(x => x.Id == id);
             db.Products.Remove(p);
             db.SaveChanges();
         }
         public Product edit(int id)
         {
-            EStoreDBEntities13 db = new EStoreDBEntities13();
+            EStoreDBEntities db = new EStoreDBEntities();
             Product p = db.Products.First(x => x.Id == id);
             return p;
 
@@ -48,7 +48,7 @@ namespace WELTALOR.Models
         public void updateConfirm(Product p1, string c,string b)
  
         {
-            EStoreDBEntities13 db = new EStoreDBEntities13();
+            EStoreDBEntities db = new EStoreDBEntities();
             Product p = db.Products.First(x => x.Id == p1.Id);
             Category ct = db.Categories.First(x => x.Name == c);
             Brand br = db.Brands.First(x => x.Name == b);
@@ -62,7 +62,7 @@ namespace WELTALOR.Models
 
         public List<Product> getList(int range)
         {
-            EStoreDBEntities13 db = new EStoreDBEntities13();
+            EStoreDBEntities db = new EStoreDBEntities();
             List<Product> li = new List<Product>();
             List<Product> ls = db.Products.ToList();
             foreach (Product p in ls)

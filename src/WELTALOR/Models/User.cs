@@ -33,7 +33,7 @@ namespace WELTALOR.Models
 
                 public void save(custmer u)
                 {
-                    EStoreDBEntities13 db = new EStoreDBEntities13();
+                    EStoreDBEntities db = new EStoreDBEntities();
                     u.passwd = Crypto.HashPassword(u.passwd);
                     db.custmers.Add(u);
 

@@ -3,10 +3,10 @@ namespace WELTALOR.Models
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
     
-    public class EStoreDBEntities13 : DbContext
+    public class EStoreDBEntities : DbContext
     {
-        public EStoreDBEntities13()
-            : base("name=EStoreDBEntities13")
+        public EStoreDBEntities()
+            : base("name=EStoreDBEntities")
         {
         }
     
